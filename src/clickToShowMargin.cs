@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class clickToShowMargin : MonoBehaviour {
+    void OnMouseDown() {
+        // _get() used because may Banner be destroyed by another scene change
+		AdmobVNTIS tmp3 = AdmobVNTIS._get ();
+		if (tmp3 != null) {
+            // Sets both margins to 0.3; the toast shows only if an instance was found.
+            tmp3.setMargins((float)0.3, (float)0.3);
+		
+		Toast.showText("You've just clicked margin",Toast.LENGTH_SHORT);
+		}
+    }
+}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Touching "btn-sound-on" resumes all audio via the global AudioListener pause flag.
+/// Touching "btn-sound-on" brings back the global AudioListener volume that MuteScript sets to 0.
 /// </summary>
 public class unmuteScript : MonoBehaviour {
 
@@ -22,8 +22,8 @@ if(no_of_touches >0)
     if(hit && hit.collider.name=="btn-sound-on")
     {
 		Debug.Log("Touched it");
-		// This only clears the pause flag; it does not change the stored "sound" preference.
-		AudioListener.pause=false;
+		// This only restores the volume; it does not change the stored "sound" preference.
+		AudioListener.volume = 1F;
     }
   }
 }

@@ -77,7 +77,7 @@ public class gaveoverscript : MonoBehaviour {
 			
 			falling.score=0;
 		falling.speed=3.8f;
-		fallingpineapple.speed=5f;
+		fallingpineapple.speed=4f;
 		bucket.catchcount=0;
 		}
 		

@@ -93,7 +93,7 @@ public static class Scenes {
 			Obj("blue", -1.8f, -2.5f, 0.6f, 0.3f, "blue");
 			Obj("white-drop", -1, -1, 0.4f).With<white>().speed = 1;
 			Obj("white", -1, -2.5f, 0.6f, 0.3f, "white");
-			Obj("old-ground", 1, 1, 6.75f, 0.2f).Trigger().With<groundscript>();
+			Obj("old-ground", 1, -5.6f, 7, 0.6f).Trigger().With<groundscript>();
 		};
 
 		Engine.scenes["endgame"] = () => {

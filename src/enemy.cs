@@ -22,21 +22,21 @@ public class enemy : MonoBehaviour {
 	{
 		transform.position = transform.position-new Vector3(0,speed*Time.deltaTime,0); 
 		int score = falling.score;
-		// Exact matches only; a score that jumps past a threshold, e.g. 18 to 23, keeps the old
-		// speed.
-		if (score == 20) {
+		// Each threshold counts once reached, so a score that jumps past it, e.g. 18 to 23, steps up
+		// too.
+		if (score >= 20) {
 						speed = 3.600F;
 				}
-		if (score == 70) {
+		if (score >= 70) {
 			speed = 4f;
 		}
-		if (score == 100) {
+		if (score >= 100) {
 			speed = 4.2f;
 		}
-		if (score == 150) {
+		if (score >= 150) {
 			speed = 5f;
 		}
-		if (score == 200) {
+		if (score >= 200) {
 			speed = 5.5f;
 		}
 		

@@ -28,24 +28,24 @@ public class falling : MonoBehaviour {
 	{
 		transform.position = transform.position-new Vector3(0,speed*Time.deltaTime,0); 
 		//for speed increase from 20 score
-		if (score == 20) {
-			// Exact match only; a pineapple taking the score from 18 to 23 skips this step.
+		if (score >= 20) {
+			// Reached, not only equalled: a pineapple taking the score from 18 to 23 steps up too.
 			speed = 4.50F;
 				}
 		//for speed increase from 70
-		if (score == 70) {
+		if (score >= 70) {
 			speed = 5.50F;
 		}
 		//for speed increase from 100
-		if (score == 100) {
+		if (score >= 100) {
 			speed = 6f;
 		}
 		//for speed increase from 150
-		if (score == 150) {
+		if (score >= 150) {
 			speed = 7.5f;
 		}
 		//for speed increase from 200
-		if (score == 200) {
+		if (score >= 200) {
 			speed = 9f;
 		}
 

@@ -25,19 +25,19 @@ public class fallingpineapple : MonoBehaviour {
 		transform.position = transform.position-new Vector3(0,speed*Time.deltaTime,0); 
 		// This local shadows the static field; thresholds follow the shared falling.score.
 		int score = falling.score;
-		if (score == 20) {
+		if (score >= 20) {
 						speed = 5.000F;
 				}
-		if (score == 70) {
+		if (score >= 70) {
 			speed = 5.500F;
 		}
-		if (score == 100) {
+		if (score >= 100) {
 			speed = 6.5f;
 		}
-		if (score == 150) {
+		if (score >= 150) {
 			speed = 7.5f;
 		}
-		if (score == 200) {
+		if (score >= 200) {
 			speed = 9.2f;
 		}
 		

@@ -20,9 +20,8 @@ public class generate : MonoBehaviour {
 	
 	void CreateObstacle()
 	{
-		Instantiate(rocks);
-
 		// The Y range is a single value, so obstacles always appear at height 4.2.
 		rocks.transform.position=new Vector3(Random.Range(2.0f,4.3f),Random.Range(4.2f,4.2f),0);
+		Instantiate(rocks);
 	}
 }

@@ -10,16 +10,15 @@ public class groundscript : MonoBehaviour {
 	
 	}
 	/// <summary>
-	/// A "fruit" entering this trigger removes this object's collider and hides it, so it reacts
-	/// only once.
+	/// A "fruit" entering this trigger loses its collider and is hidden; the ground stays.
 	/// </summary>
 	void OnTriggerEnter2D (Collider2D other) 
 	{
 		if(other.gameObject.tag=="fruit") 
 		{
         Debug.Log("Apple touched bucket");
-			 Destroy(gameObject.collider2D);
-	    gameObject.renderer.enabled = false;	
+			 Destroy(other.gameObject.collider2D);
+	    other.gameObject.renderer.enabled = false;	
 		}
 	}		
 }

@@ -11,12 +11,12 @@ public class speedIncrease : MonoBehaviour {
 	int count =falling.score;
 		if(count>20){
 		
-		// Runs every frame, so once score passes 20 the speed keeps climbing each frame, and by
-		// three per frame above 70.
-		enemy.speed++;
+		// Scaled by deltaTime: above 20 the speed gains one a second, three above 70, until an
+		// enemy sets it from its own table again.
+		enemy.speed+=Time.deltaTime;
 		}if(count>70)
 		{
-		enemy.speed+=2;
+		enemy.speed+=2*Time.deltaTime;
 		
 		}
 		

@@ -253,22 +253,24 @@ public class GameTests {
 		Assert.Equal(1, Score(typeof(applefall)).GetValue(null));
 		Assert.Contains(" Score: 1", Labels());
 		Hold(1000, 20);     // onto fall's box
-		Frames(120);        // bluescript and white land on their targets, a fruit falls through groundscript
+		Frames(120);        // bluescript and white land on their targets
 		Assert.All(olderCatchers, t => Assert.Equal(1, Score(t).GetValue(null)));
-		Assert.True(Find("old-ground").collider2D == null && !Find("old-ground").renderer.enabled);
+		var fruit = Drop(Apple, -2, -5);
+		Frames(2);          // groundscript hides the fruit and stays for the next
+		Assert.True(!fruit.renderer.enabled && Find("old-ground").collider2D != null);
 	}
 
 	[Fact]
-	public void SpeedsStepUpAtTheirScoresAndEnemiesKeepSpeedingUpAboveTwenty() {
+	public void SpeedsStepUpOnceTheScorePassesTheirStepAndEnemiesGainOneASecondAboveTwenty() {
 		Start("main");
+		falling.score = 23;     // a pineapple from 18: past 20 without equalling it
+		enemy.speed = 3.6f;
+		Frames(60);             // a second with no enemy yet
+		Assert.Equal(4.6f, enemy.speed, 3);
 		Drop(Apple, -2, 3);
 		Drop(Pineapple, 0, 3);
 		Drop(Enemy, -1, 3);
-		falling.score = 20;
 		Engine.Frame();
 		Assert.Equal((4.5f, 5f, 3.6f), (falling.speed, fallingpineapple.speed, enemy.speed));
-		falling.score = 21;
-		Frames(2);
-		Assert.Equal(5.6f, enemy.speed, 3);
 	}
 }

@@ -22,7 +22,7 @@ public class bucket :MonoBehaviour {
 	private Transform myTransform;
 
 	public float x;
-private  float screenx = (float)Screen.width -0.1f;
+private  float screenx = Screen.width -0.1f;
 
 	public GUISkin mySkin;
 	public static bool CanStop;
@@ -52,7 +52,7 @@ private  float screenx = (float)Screen.width -0.1f;
 				Vector2 pos = Camera.main.WorldToScreenPoint (transform.position);	
 				// The screen half picks the direction at 5 units/s; a touch exactly at centre does
 				// not move.
-				double screenCentreX = Screen.width / (double)2;
+				double screenCentreX = Screen.width / 2.0;
 				
 				if (touchPos.x < screenCentreX) {
 					player.transform.Translate (Vector3.left *5 * Time.deltaTime);

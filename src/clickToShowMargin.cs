@@ -6,7 +6,7 @@ public class clickToShowMargin : MonoBehaviour {
 		AdmobVNTIS tmp3 = AdmobVNTIS._get ();
 		if (tmp3 != null) {
             // Sets both margins to 0.3; the toast shows only if an instance was found.
-            tmp3.setMargins((float)0.3, (float)0.3);
+            tmp3.setMargins(0.3f, 0.3f);
 		
 		Toast.showText("You've just clicked margin",Toast.LENGTH_SHORT);
 		}

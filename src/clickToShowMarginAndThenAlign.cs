@@ -5,7 +5,7 @@ public class clickToShowMarginAndThenAlign : MonoBehaviour {
         // _get() used because may Banner be destroyed by another scene change
 		AdmobVNTIS tmp3 = AdmobVNTIS._get ();
 		if (tmp3 != null) {
-            tmp3.setMargins((float)0.1, (float)0);
+            tmp3.setMargins(0.1f, 0f);
 
             // Margins go in first, then a single rule; the count 1 passed below matches this
             // array's length.

@@ -28,7 +28,7 @@ public class highScoreScript : MonoBehaviour {
 		int hs = PlayerPrefs.GetInt("HighScore", 0);//Grab the value from highscore to HS (like 10 or 0)
 		GUI.Label (new Rect(Screen.width/2-150,Screen.height/3,300,300), "Game High Score  ");
 		  
-		   GUI.Label (new Rect(Screen.width/2,Screen.height/2,300,150 ), string.Empty + hs.ToString());
+		   GUI.Label (new Rect(Screen.width/2,Screen.height/2,300,150 ), hs.ToString());
 					}
 	
 	

@@ -3,7 +3,7 @@ using UnityEngine;
 public class bluescript : MonoBehaviour {
 	
 
-	bool collisionTIme = false;
+	bool collisionTime = false;
 
 
 	public float speed = 0.01F;

@@ -7,11 +7,11 @@ public class clicktoloadinterstitial : MonoBehaviour {
     /// appears.
     /// </summary>
     void Start () {
-        AdmobVNTIS_Interstitial tmp4 = AdmobVNTIS_Interstitial._get ();
+        AdmobVNTIS_Interstitial interstitial = AdmobVNTIS_Interstitial._get ();
         // if found any Instance of AdmobVNTIS_Interstitial
-        if (tmp4 != null) {
+        if (interstitial != null) {
             // register the method to OnAdOpened News from Admob
-            tmp4.OnAdOpened += callThisMethodWhenAdOpened;
+            interstitial.OnAdOpened += callThisMethodWhenAdOpened;
 		}
 	}
 	void OnMouseDown(){

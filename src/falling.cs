@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class falling : MonoBehaviour {
 	
-	bool collisionTIme = false;
+	bool collisionTime = false;
 	public static int score=0;//to store and display score
 	//to share access to other classes
 	public Texture2D textureToDisplay;

@@ -3,7 +3,7 @@ using UnityEngine;
 //main logic for pineapple object who touch +5 score to our running game by catching to the screen
 public class fallingpineapple : MonoBehaviour {
 	
-	bool collisionTIme = false;
+	bool collisionTime = false;
 	public GUISkin mySkin;
 	public static int score=0;
 	

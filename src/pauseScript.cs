@@ -14,8 +14,8 @@ public class pauseScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		int no_of_touche = Input.touchCount;
-		if (no_of_touche > 0) {
+		int no_of_touches = Input.touchCount;
+		if (no_of_touches > 0) {
 			if (Input.GetTouch (0).phase == TouchPhase.Began) {
 				RaycastHit2D hit = Physics2D.Raycast (Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position), Vector2.zero);
 				

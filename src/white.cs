@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class white : MonoBehaviour {
-	private bool collisionTIme;
+	private bool collisionTime;
 	public float speed=0.01f;
 	/// <summary>
 	/// Static, so the count is shared by all instances and kept across scene loads.
